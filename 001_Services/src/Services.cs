@@ -128,6 +128,7 @@ namespace Services
                 }
                 temp[_services.Length] = RC;
                 _services = temp;
+                _addedHandler?.Invoke(this, new AddedEventArgs(RC.Name));
             }
         }
         public int IndexOf(PluginsAPI.INetworkPlugin RC)
@@ -168,6 +169,7 @@ namespace Services
 
                 }
                 _services = temp;
+                _removedHandler?.Invoke(this, new RemovedEventArgs(RC.Name));
             }
         }
 

@@ -60,7 +60,7 @@ namespace Plugins
 				  Type typeInterface = pluginType.GetInterface(InterfaceName, true);
 				  // The name lookup ignores case, so the full-name check keeps only the contract
 				  // from the PluginsAPI namespace.
-				  if (typeInterface != null && typeInterface.FullName == "PluginsAPI.IPlugin") 
+				  if (typeInterface != null && typeInterface.FullName == Interface) 
 				  {
 					 AvailablePlugin newPlugin = new AvailablePlugin();
 					 // Network only when "Network" sits in the first namespace segment:

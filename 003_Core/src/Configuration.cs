@@ -16,7 +16,7 @@ namespace Core
 			/// Plugins and services load from this folder when Core is constructed; Core reads it
 			/// before any caller could change it.
 			/// </summary>
-			public string StartupPatch = @"K:\Komunikator\BleQua .NET\GG_Network\bin\Debug";
+			public string StartupPatch = AppDomain.CurrentDomain.BaseDirectory;
 			public Configuration()
 			{
 

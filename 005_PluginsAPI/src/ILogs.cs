@@ -1,0 +1,9 @@
+namespace PluginsAPI
+{
+    /// <summary>
+    /// Log of a network plug-in.
+    /// </summary>
+    public interface ILogs : System.Collections.IEnumerable
+    {
+    }
+}
