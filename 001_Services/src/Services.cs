@@ -29,12 +29,14 @@ namespace Services
         public object Current { get => _services[i]; }
         public System.Collections.IEnumerator GetEnumerator()
         {
+            Reset();
             return this;
         }
         /// <summary>
         /// The class acts as its own enumerator, so every foreach over one instance shares the
-        /// cursor i. Nested or concurrent enumerations interfere with each other. Reaching the end
-        /// resets the cursor to -1, so the next foreach starts again from the first entry.
+        /// cursor i. Nested or concurrent enumerations interfere with each other. GetEnumerator
+        /// resets the cursor to -1, so each foreach starts from the first entry even after an
+        /// earlier one left early.
         /// </summary>
         public bool MoveNext()
         {
