@@ -119,21 +119,21 @@ namespace Services
         /// leaves Count unchanged. Each add copies the whole array into one a slot longer, so
         /// loading n plugins costs O(n²) copies.
         /// </summary>
-        public void Add(PluginsAPI.INetworkPlugin RC)
+        public void Add(PluginsAPI.INetworkPlugin service)
         {
-            if (IndexOf(RC) == -1)
+            if (IndexOf(service) == -1)
             {
                 PluginsAPI.INetworkPlugin[] temp = new PluginsAPI.INetworkPlugin[_services.Length + 1];
                 for (int i = 0; i < _services.Length; i++)
                 {
                     temp[i] = _services[i];
                 }
-                temp[_services.Length] = RC;
+                temp[_services.Length] = service;
                 _services = temp;
-                _addedHandler?.Invoke(this, new AddedEventArgs(RC.Name));
+                _addedHandler?.Invoke(this, new AddedEventArgs(service.Name));
             }
         }
-        public int IndexOf(PluginsAPI.INetworkPlugin RC)
+        public int IndexOf(PluginsAPI.INetworkPlugin service)
         {
             // This keeps scanning after a match, so it returns the index of the last
             // reference-equal entry, or -1 if there is none.
@@ -142,7 +142,7 @@ namespace Services
             foreach (PluginsAPI.INetworkPlugin m in _services)
             {
 
-                if (m == RC)
+                if (m == service)
                 {
                     index = i;
                 }
@@ -150,9 +150,9 @@ namespace Services
             }
             return index;
         }
-        public void Remove(PluginsAPI.INetworkPlugin RC)
+        public void Remove(PluginsAPI.INetworkPlugin service)
         {
-            if (IndexOf(RC) != -1)
+            if (IndexOf(service) != -1)
             {
                 PluginsAPI.INetworkPlugin[] temp = new PluginsAPI.INetworkPlugin[_services.Length - 1];
                 int i = 0, j = 0;
@@ -162,7 +162,7 @@ namespace Services
                     // This compares references, so every entry that is this same instance is
                     // skipped. That is sound only because Add never stores duplicates; a duplicate
                     // placed through the indexer would leave a trailing null slot.
-                    if (m != RC)
+                    if (m != service)
                     {
                         temp[j] = _services[i];
                         j++;
@@ -171,7 +171,7 @@ namespace Services
 
                 }
                 _services = temp;
-                _removedHandler?.Invoke(this, new RemovedEventArgs(RC.Name));
+                _removedHandler?.Invoke(this, new RemovedEventArgs(service.Name));
             }
         }
 
