@@ -66,7 +66,7 @@ namespace Plugins
 					 // Network only when "Network" sits in the first namespace segment:
 					 // "NetworkTools.Ping" is Network, "Tools.Network.Ping" is Normal, and a name
 					 // without a dot is Normal.
-					 if (pluginType.FullName.ToString().IndexOf("Network") >= 0 && pluginType.FullName.ToString().IndexOf("Network") < pluginType.FullName.ToString().IndexOf('.'))
+					 if (pluginType.FullName.IndexOf("Network") >= 0 && pluginType.FullName.IndexOf("Network") < pluginType.FullName.IndexOf('.'))
 					 {
 						newPlugin.Type = PluginType.Network;
 					 }
